@@ -32,6 +32,8 @@ namespace Sydalix
         private System.Windows.Forms.Button btnAddFactor;
         private System.Windows.Forms.GroupBox grBoxMejoras;
         private System.Windows.Forms.Button btnPointer;
+        private System.Windows.Forms.ToolStripMenuItem menuSaveConfig;
+        private System.Windows.Forms.ToolStripMenuItem menuLoadConfig;
         private System.Windows.Forms.ToolStripMenuItem menuExit;
 
         private System.Windows.Forms.ToolStripMenuItem menuScreen;
@@ -51,6 +53,8 @@ namespace Sydalix
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FormPrincipal));
             configMenu = new MenuStrip();
             menuFile = new ToolStripMenuItem();
+            menuSaveConfig = new ToolStripMenuItem();
+            menuLoadConfig = new ToolStripMenuItem();
             menuExit = new ToolStripMenuItem();
             menuMagnifier = new ToolStripMenuItem();
             menuMagnifierSettings = new ToolStripMenuItem();
@@ -90,11 +94,27 @@ namespace Sydalix
             // menuFile
             // 
             menuFile.DropDownItems.AddRange(new ToolStripItem[] {
+            menuSaveConfig,
+            menuLoadConfig,
             menuExit});
             menuFile.Font = new Font("Arial", 11F);
             menuFile.Name = "menuFile";
             menuFile.Size = new Size(85, 26);
             menuFile.Text = "&Archivo";
+            // 
+            // menuSaveConfig
+            // 
+            menuSaveConfig.Name = "menuSaveConfig";
+            menuSaveConfig.Size = new Size(260, 26);
+            menuSaveConfig.Text = "&Guardar configuración";
+            menuSaveConfig.Click += new EventHandler(this.menuSaveConfig_Click);
+            // 
+            // menuLoadConfig
+            // 
+            menuLoadConfig.Name = "menuLoadConfig";
+            menuLoadConfig.Size = new Size(260, 26);
+            menuLoadConfig.Text = "&Cargar configuración";
+            menuLoadConfig.Click += new EventHandler(this.menuLoadConfig_Click);
             // 
             // menuExit
             // 
@@ -474,9 +494,7 @@ namespace Sydalix
             Cursor.Current = Cursors.WaitCursor;
 
             Configuration.Instance.LoadConfig();
-            // This toggles the loaded state instead of applying it: if LoadConfig set Activo to
-            // true, the click turns it off.
-            btnEnableMagnifier_Click(null, null);
+            ShowMagnifier(Magnificador.Instance.Activo);
             tbFactor.Text = Magnificador.Instance.Factor.ToString();
 
             Cursor.Current = Cursors.Default;

@@ -392,6 +392,45 @@ namespace Sydalix
 	}
 
 	/// <summary>
+	/// Contenedor que ocupa una parte fija de la pantalla principal y no se mueve.
+	/// </summary>
+	abstract class ContenedorFijo : ContenedorImagenAmpliada
+	{
+		protected ContenedorFijo(Rectangle zona) : base(false, zona.Size, zona.Location)
+		{
+		}
+
+		public override void Resituar(int x, int y)
+		{
+		}
+	}
+
+	class ContPantallaCompleta : ContenedorFijo
+	{
+		public ContPantallaCompleta() : base(Screen.PrimaryScreen.Bounds) { }
+	}
+
+	class ContMitadSuperiorFija : ContenedorFijo
+	{
+		public ContMitadSuperiorFija() : base(new Rectangle(0, 0, Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height / 2)) { }
+	}
+
+	class ContMitadInferiorFija : ContenedorFijo
+	{
+		public ContMitadInferiorFija() : base(new Rectangle(0, Screen.PrimaryScreen.Bounds.Height / 2, Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height / 2)) { }
+	}
+
+	class ContMitadDchaFija : ContenedorFijo
+	{
+		public ContMitadDchaFija() : base(new Rectangle(Screen.PrimaryScreen.Bounds.Width / 2, 0, Screen.PrimaryScreen.Bounds.Width / 2, Screen.PrimaryScreen.Bounds.Height)) { }
+	}
+
+	class ContMitadIzdaFija : ContenedorFijo
+	{
+		public ContMitadIzdaFija() : base(new Rectangle(0, 0, Screen.PrimaryScreen.Bounds.Width / 2, Screen.PrimaryScreen.Bounds.Height)) { }
+	}
+
+	/// <summary>
 	/// Métodos de serialización posibles a utilizar.
 	/// </summary>
 	public enum SerializedFormat

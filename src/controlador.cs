@@ -29,6 +29,7 @@ namespace Sydalix
 		private Magnificador sydalix;
 		private bool fontSmoothing;
 		private Point aa;
+		private Timer temporizador = new Timer { Interval = 40 };
 
 		public Point PointMouse {
 			get { return _pMouse; }
@@ -58,6 +59,7 @@ namespace Sydalix
 			//itialize events
 			soporte.GetControlTeclado().KeyDown += new KeyEventHandler(MyKeyDown);
 			soporte.GetControlTeclado().KeyUp += new KeyEventHandler(MyKeyUp);
+			temporizador.Tick += (sender, e) => Controlador_RefreshMagnifier(sender, UpdatePosition());
         }
 		
         public void SetLayeredForm(IntPtr handle) {
@@ -82,6 +84,7 @@ namespace Sydalix
 		public void ShowMagnifier(bool enable)
 		{	
 			sydalix.Activo = enable;
+			temporizador.Enabled = enable;
             if (sydalix.Activo)
             {
             	// Font smoothing is switched off while magnifying.
@@ -148,9 +151,7 @@ namespace Sydalix
 		private void MyKeyUp(object sender, KeyEventArgs e)
 		{
 			if  (Magnificador.Instance.Pointer.RestringirMovimiento)
-				if (soporte.GetKeyboard().IsShiftPressed()) {
-					// The clip is released to the primary screen only if Shift still reads as
-					// pressed on key up.
+				if (!soporte.GetKeyboard().IsShiftPressed()) {
 					Cursor.Clip = Screen.PrimaryScreen.Bounds;
 				}
 		}

@@ -125,12 +125,11 @@ namespace Sydalix
 		//decrementa el factor: de 0.25 en 0.25 entre 1 y 3, de 1 en 1 entre 3 y 16
 		public void  DecrementaFactor()
 		{
-			// At exactly 3 the second branch applies, so 3 goes to 2 rather than 2.75. The value
-			// never goes below 1, and above 16 it is left unchanged.
-			if (Factor < 3 && Factor > 1)
+			// The value never goes below 1, and above 16 it is left unchanged.
+			if (Factor <= 3 && Factor > 1)
 				Factor -= 0.25;
 			else {
-				if (Factor <= 16 && Factor >= 3)
+				if (Factor <= 16 && Factor > 3)
 					Factor -= 1;
 			}
 		}
