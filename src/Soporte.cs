@@ -55,8 +55,7 @@ namespace Soporte
 		public Image CreateImage(bool alisado, bool inverse, double factor, Size dim, Point origen)
 		{
 			Size zona = new Size(Math.Max(1, (int)(dim.Width / factor)), Math.Max(1, (int)(dim.Height / factor)));
-			double escala = alisado ? 1 : factor;
-			Bitmap imagen = alisado ? new Bitmap(zona.Width, zona.Height) : new Bitmap(dim.Width, dim.Height);
+			Bitmap imagen = new Bitmap(zona.Width, zona.Height);
 
 			using (Bitmap captura = new Bitmap(zona.Width, zona.Height))
 			using (Graphics g = Graphics.FromImage(imagen))
@@ -72,12 +71,21 @@ namespace Soporte
 						new float[] {0, 0, -1, 0, 0},
 						new float[] {0, 0, 0, 1, 0},
 						new float[] {1, 1, 1, 0, 1}}));
+				g.DrawImage(captura, new Rectangle(Point.Empty, zona), 0, 0, zona.Width, zona.Height, GraphicsUnit.Pixel, atributos);
+			}
+			if (alisado)
+				return imagen;
+
+			// sin alisado cada pixel pasa a ser un bloque de factor por factor de un solo color
+			Bitmap ampliada = new Bitmap(dim.Width, dim.Height);
+			using (imagen)
+			using (Graphics g = Graphics.FromImage(ampliada))
+			{
 				g.InterpolationMode = InterpolationMode.NearestNeighbor;
 				g.PixelOffsetMode = PixelOffsetMode.Half;
-				g.DrawImage(captura, new Rectangle(0, 0, (int)(zona.Width * escala), (int)(zona.Height * escala)),
-				            0, 0, zona.Width, zona.Height, GraphicsUnit.Pixel, atributos);
+				g.DrawImage(imagen, new Rectangle(0, 0, (int)(zona.Width * factor), (int)(zona.Height * factor)));
 			}
-			return imagen;
+			return ampliada;
 		}
 
 		/// <summary>

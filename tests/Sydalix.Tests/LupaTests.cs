@@ -38,8 +38,14 @@ namespace Sydalix.Tests
 				Assert.Equal(Color.Red.ToArgb(), PixelDeLaLupa((150 - origen.X) * 2, (350 - origen.Y) * 2).ToArgb());
 				Assert.Equal(Color.Blue.ToArgb(), PixelDeLaLupa((250 - origen.X) * 2, (350 - origen.Y) * 2).ToArgb());
 
+				// without smoothing the red and blue edge at 200 stays hard
+				Assert.Equal(Color.Red.ToArgb(), PixelDeLaLupa((200 - origen.X) * 2 - 1, (350 - origen.Y) * 2).ToArgb());
+				Assert.Equal(Color.Blue.ToArgb(), PixelDeLaLupa((200 - origen.X) * 2, (350 - origen.Y) * 2).ToArgb());
+
 				Cursor.Position = new Point(300, 400);
 				Assert.Equal(Color.Blue.ToArgb(), PixelDeLaLupa((250 - origen.X) * 2 - 200, (350 - origen.Y) * 2).ToArgb());
+				// the lens's outermost column shows 140,350 (red), not darkened
+				Assert.Equal(Color.Red.ToArgb(), PixelDeLaLupa(0, (350 - origen.Y) * 2).ToArgb());
 
 				Controlador.Instance.SetInverseColor();
 				Assert.Equal(Color.Yellow.ToArgb(), PixelDeLaLupa((250 - origen.X) * 2 - 200, (350 - origen.Y) * 2).ToArgb());
