@@ -20,6 +20,7 @@ namespace Sydalix
         {
             if (disposing && components != null)
                 components.Dispose();
+            SystemEvents.UserPreferenceChanged -= new UserPreferenceChangedEventHandler(UserPreferenceChanged);
             base.Dispose(disposing);
         }
         private System.Windows.Forms.MenuStrip configMenu;
@@ -388,7 +389,7 @@ namespace Sydalix
             // must match the current contrast mode from the start.
             SetColorScheme();
             // SystemEvents is static, so this handler keeps the form reachable until it is
-            // removed; Dispose does not remove it.
+            // removed; Dispose removes it.
             SystemEvents.UserPreferenceChanged += new UserPreferenceChangedEventHandler(UserPreferenceChanged);
             tbFactor.Text = Magnificador.Instance.Factor.ToString();
         }
@@ -455,6 +456,7 @@ namespace Sydalix
         {
             FormTipoContenedor frmTipo = new FormTipoContenedor();
             frmTipo.ShowDialog();
+            frmTipo.Dispose();
         }
 
         private void btnAddFactor_Click(object sender, EventArgs e)
@@ -478,6 +480,7 @@ namespace Sydalix
         {
             FormPersonalizarAspectoRaton frmRaton = new FormPersonalizarAspectoRaton();
             frmRaton.ShowDialog();
+            frmRaton.Dispose();
         }
 
         private void menuSaveConfig_Click(object sender, EventArgs e)
@@ -526,6 +529,7 @@ namespace Sydalix
         {
             FormAcercaDe frmAcercade = new FormAcercaDe();
             frmAcercade.ShowDialog();            
+            frmAcercade.Dispose();
         }
 
     }

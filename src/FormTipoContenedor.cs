@@ -505,7 +505,8 @@ namespace Sydalix
         private void buttonFijaArriba_Click(object sender, EventArgs e)
         {
             // The click handlers do not touch the radio buttons. Buttons of the unchecked group
-            // are disabled, so the chosen code always belongs to the checked group.
+            // are disabled and a switch of group picks a code of the new group, so the chosen
+            // code always belongs to the checked group.
             tipo = 4;
             ActualizaAspecto(lblFijaArriba, btnFijaArriba);
         }
@@ -623,6 +624,13 @@ namespace Sydalix
 
             btnLineaHorizontal.Enabled = lblLineaHorizontal.Enabled = rbLupaMovil.Checked;
             btnLupa.Enabled = lblLupa.Enabled = rbLupaMovil.Checked;
+
+            // A switch of group selects that group's full screen or lens, so the code never
+            // stays on a button that is now disabled.
+            if (rbLupaFija.Checked)
+                buttonPantCompleta_Click(sender, e);
+            else if (rbLupaMovil.Checked)
+                buttonLupa_Click(sender, e);
         }
     }
 }

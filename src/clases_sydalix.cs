@@ -107,7 +107,8 @@ namespace Sydalix
 			// The swatch is twice as wide as the item is tall, and the colour name is drawn just
 			// to its right.
 			Rectangle r = new Rectangle(2, e.Bounds.Top + 1, e.Bounds.Height * 2, e.Bounds.Height - 2);
-			e.Graphics.FillRectangle((Brush)new SolidBrush(colorArray[e.Index]), r);
+			using (Brush brocha = new SolidBrush(colorArray[e.Index]))
+				e.Graphics.FillRectangle(brocha, r);
 			e.Graphics.DrawString(colorArray[e.Index].Name, box.Font, Brushes.Black,
 				new RectangleF(e.Bounds.X + r.Width, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
 		}

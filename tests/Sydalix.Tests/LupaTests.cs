@@ -86,6 +86,15 @@ namespace Sydalix.Tests
 
 				Assert.IsType<ContLupa>(Magnificador.Instance.Contenedor);
 				Assert.True(Magnificador.Instance.Alisado);
+
+				// a switch of group with no button pressed applies that group's choice
+				Ui.AlAbrir<FormTipoContenedor>(f => {
+					Ui.Busca<RadioButton>(f, "rbLupaFija").Checked = true;
+					Ui.Pulsa(f, "botonAceptar");
+				});
+				Ui.Pulsa(principal, "btnContainer");
+
+				Assert.IsType<ContPantallaCompleta>(Magnificador.Instance.Contenedor);
 			});
 		}
 
