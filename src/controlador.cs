@@ -28,7 +28,7 @@ namespace Sydalix
         private Soporte.Soporte soporte;
 		private Magnificador sydalix;
 		private bool fontSmoothing;
-		private Point aa;
+		private Point _point;
 		private Timer temporizador = new Timer { Interval = 40 };
 
 		public Point PointMouse {
@@ -36,8 +36,8 @@ namespace Sydalix
 		}
 		
 		public Point Point {
-			get { return aa; }
-			set { aa = value; }
+			get { return _point; }
+			set { _point = value; }
 		}
 		
 		public static Controlador Instance {
