@@ -35,7 +35,7 @@ namespace Sydalix
             _xmlPrivateConfigPath = Path.Combine(configDir, "privateSettings.xml");
         }
 
-        private void LoadPubliConfig()
+        private void LoadPublicConfig()
         {
             // A missing file only shows a message and leaves current settings untouched; a
             // malformed file is not caught here and throws.
@@ -97,7 +97,7 @@ namespace Sydalix
         {
             // Each file loads independently, so a missing public file still lets private settings
             // load, with up to two messages shown.
-            LoadPubliConfig();
+            LoadPublicConfig();
             LoadPrivateConfig();
         }
 
