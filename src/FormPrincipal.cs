@@ -42,7 +42,7 @@ namespace Sydalix
         private System.Windows.Forms.ToolStripMenuItem menuAbout;
         private System.Windows.Forms.ToolStripMenuItem menuMouse;
 
-        private System.Windows.Forms.ToolStripMenuItem menuContainter;
+        private System.Windows.Forms.ToolStripMenuItem menuContainer;
         private System.Windows.Forms.HelpProvider CNetHelpProvider;
         private System.Windows.Forms.Button btnContainer;
         private System.Windows.Forms.ToolStripMenuItem menuMouseSettings;
@@ -64,7 +64,7 @@ namespace Sydalix
             menuHelp = new ToolStripMenuItem();
             menuAbout = new ToolStripMenuItem();
             menuScreen = new ToolStripMenuItem();
-            menuContainter = new ToolStripMenuItem();
+            menuContainer = new ToolStripMenuItem();
             GrBoxAumento = new GroupBox();
             tbFactor = new Label();
             btnEnableMagnifier = new Button();
@@ -176,18 +176,18 @@ namespace Sydalix
             // menuScreen
             // 
             menuScreen.DropDownItems.AddRange(new ToolStripItem[] {
-            menuContainter});
+            menuContainer});
             menuScreen.Font = new Font("Arial", 11F);
             menuScreen.Name = "menuScreen";
             menuScreen.Size = new Size(64, 26);
             menuScreen.Text = "&Lupa";
             // 
-            // menuContainter
+            // menuContainer
             // 
-            menuContainter.Name = "menuContainter";
-            menuContainter.Size = new Size(209, 26);
-            menuContainter.Text = "&Tipos de lupa...";
-            menuContainter.Click += new EventHandler(this.btnContainer_Click);
+            menuContainer.Name = "menuContainer";
+            menuContainer.Size = new Size(209, 26);
+            menuContainer.Text = "&Tipos de lupa...";
+            menuContainer.Click += new EventHandler(this.btnContainer_Click);
             // 
             // GrBoxAumento
             // 
