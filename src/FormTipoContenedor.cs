@@ -38,10 +38,10 @@ namespace Sydalix
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormTipoContenedor));
-			this.groupBoxDinamicas = new System.Windows.Forms.GroupBox();
+			this.groupBoxAjustes = new System.Windows.Forms.GroupBox();
 			this.chkInversionColor = new System.Windows.Forms.CheckBox();
 			this.chkSuavizado = new System.Windows.Forms.CheckBox();
-			this.groupBoxEstaticas = new System.Windows.Forms.GroupBox();
+			this.groupBoxTipoLupa = new System.Windows.Forms.GroupBox();
 			this.pictureBox1 = new System.Windows.Forms.PictureBox();
 			this.rbLupaMovil = new System.Windows.Forms.RadioButton();
 			this.rbLupaFija = new System.Windows.Forms.RadioButton();
@@ -62,24 +62,24 @@ namespace Sydalix
 			this.CNetHelpProvider = new System.Windows.Forms.HelpProvider();
 			this.botonAceptar = new System.Windows.Forms.Button();
 			this.botonCancelar = new System.Windows.Forms.Button();
-			this.groupBoxDinamicas.SuspendLayout();
-			this.groupBoxEstaticas.SuspendLayout();
+			this.groupBoxAjustes.SuspendLayout();
+			this.groupBoxTipoLupa.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
 			this.SuspendLayout();
 			// 
-			// groupBoxDinamicas
+			// groupBoxAjustes
 			// 
-			this.groupBoxDinamicas.AccessibleDescription = "Contenedores con movimiento";
-			this.groupBoxDinamicas.AccessibleName = "Contenedores con movimiento";
-			this.groupBoxDinamicas.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left))));
-			this.groupBoxDinamicas.Controls.Add(this.chkInversionColor);
-			this.groupBoxDinamicas.Controls.Add(this.chkSuavizado);
-			this.groupBoxDinamicas.Location = new System.Drawing.Point(10, 457);
-			this.groupBoxDinamicas.Name = "groupBoxDinamicas";
-			this.groupBoxDinamicas.Size = new System.Drawing.Size(601, 96);
-			this.groupBoxDinamicas.TabIndex = 1;
-			this.groupBoxDinamicas.TabStop = false;
-			this.groupBoxDinamicas.Text = "Ajustes";
+			this.groupBoxAjustes.AccessibleDescription = "Contenedores con movimiento";
+			this.groupBoxAjustes.AccessibleName = "Contenedores con movimiento";
+			this.groupBoxAjustes.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left))));
+			this.groupBoxAjustes.Controls.Add(this.chkInversionColor);
+			this.groupBoxAjustes.Controls.Add(this.chkSuavizado);
+			this.groupBoxAjustes.Location = new System.Drawing.Point(10, 457);
+			this.groupBoxAjustes.Name = "groupBoxAjustes";
+			this.groupBoxAjustes.Size = new System.Drawing.Size(601, 96);
+			this.groupBoxAjustes.TabIndex = 1;
+			this.groupBoxAjustes.TabStop = false;
+			this.groupBoxAjustes.Text = "Ajustes";
 			// 
 			// chkInversionColor
 			// 
@@ -101,36 +101,36 @@ namespace Sydalix
 			this.chkSuavizado.Text = "Suavizado";
 			this.chkSuavizado.UseVisualStyleBackColor = true;
 			// 
-			// groupBoxEstaticas
+			// groupBoxTipoLupa
 			// 
-			this.groupBoxEstaticas.AccessibleDescription = "Formas estáticas";
-			this.groupBoxEstaticas.AccessibleName = "Formas estáticas";
-			this.groupBoxEstaticas.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.groupBoxTipoLupa.AccessibleDescription = "Formas estáticas";
+			this.groupBoxTipoLupa.AccessibleName = "Formas estáticas";
+			this.groupBoxTipoLupa.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right));
-			this.groupBoxEstaticas.Controls.Add(this.pictureBox1);
-			this.groupBoxEstaticas.Controls.Add(this.rbLupaMovil);
-			this.groupBoxEstaticas.Controls.Add(this.rbLupaFija);
-			this.groupBoxEstaticas.Controls.Add(this.btnLupa);
-			this.groupBoxEstaticas.Controls.Add(this.btnFijaAbajo);
-			this.groupBoxEstaticas.Controls.Add(this.lblLineaHorizontal);
-			this.groupBoxEstaticas.Controls.Add(this.btnFijaDcha);
-			this.groupBoxEstaticas.Controls.Add(this.lblLupa);
-			this.groupBoxEstaticas.Controls.Add(this.btnFijaIzda);
-			this.groupBoxEstaticas.Controls.Add(this.btnLineaHorizontal);
-			this.groupBoxEstaticas.Controls.Add(this.btnCompleta);
-			this.groupBoxEstaticas.Controls.Add(this.btnFijaArriba);
-			this.groupBoxEstaticas.Controls.Add(this.lblCompleta);
-			this.groupBoxEstaticas.Controls.Add(this.lblFijaArriba);
-			this.groupBoxEstaticas.Controls.Add(this.lblFijaAbajo);
-			this.groupBoxEstaticas.Controls.Add(this.lblFijaDcha);
-			this.groupBoxEstaticas.Controls.Add(this.lblFijaIzda);
-			this.groupBoxEstaticas.Location = new System.Drawing.Point(11, 12);
-			this.groupBoxEstaticas.Name = "groupBoxEstaticas";
-			this.groupBoxEstaticas.Size = new System.Drawing.Size(316, 439);
-			this.groupBoxEstaticas.TabIndex = 0;
-			this.groupBoxEstaticas.TabStop = false;
-			this.groupBoxEstaticas.Text = "Tipo de lupa";
+			this.groupBoxTipoLupa.Controls.Add(this.pictureBox1);
+			this.groupBoxTipoLupa.Controls.Add(this.rbLupaMovil);
+			this.groupBoxTipoLupa.Controls.Add(this.rbLupaFija);
+			this.groupBoxTipoLupa.Controls.Add(this.btnLupa);
+			this.groupBoxTipoLupa.Controls.Add(this.btnFijaAbajo);
+			this.groupBoxTipoLupa.Controls.Add(this.lblLineaHorizontal);
+			this.groupBoxTipoLupa.Controls.Add(this.btnFijaDcha);
+			this.groupBoxTipoLupa.Controls.Add(this.lblLupa);
+			this.groupBoxTipoLupa.Controls.Add(this.btnFijaIzda);
+			this.groupBoxTipoLupa.Controls.Add(this.btnLineaHorizontal);
+			this.groupBoxTipoLupa.Controls.Add(this.btnCompleta);
+			this.groupBoxTipoLupa.Controls.Add(this.btnFijaArriba);
+			this.groupBoxTipoLupa.Controls.Add(this.lblCompleta);
+			this.groupBoxTipoLupa.Controls.Add(this.lblFijaArriba);
+			this.groupBoxTipoLupa.Controls.Add(this.lblFijaAbajo);
+			this.groupBoxTipoLupa.Controls.Add(this.lblFijaDcha);
+			this.groupBoxTipoLupa.Controls.Add(this.lblFijaIzda);
+			this.groupBoxTipoLupa.Location = new System.Drawing.Point(11, 12);
+			this.groupBoxTipoLupa.Name = "groupBoxTipoLupa";
+			this.groupBoxTipoLupa.Size = new System.Drawing.Size(316, 439);
+			this.groupBoxTipoLupa.TabIndex = 0;
+			this.groupBoxTipoLupa.TabStop = false;
+			this.groupBoxTipoLupa.Text = "Tipo de lupa";
 			// 
 			// pictureBox1
 			// 
@@ -410,8 +410,8 @@ namespace Sydalix
 			this.ClientSize = new System.Drawing.Size(339, 622);
 			this.Controls.Add(this.botonAceptar);
 			this.Controls.Add(this.botonCancelar);
-			this.Controls.Add(this.groupBoxEstaticas);
-			this.Controls.Add(this.groupBoxDinamicas);
+			this.Controls.Add(this.groupBoxTipoLupa);
+			this.Controls.Add(this.groupBoxAjustes);
 			this.Font = new System.Drawing.Font("Arial", 11F);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.HelpButton = true;
@@ -422,17 +422,17 @@ namespace Sydalix
 			this.Name = "FormTipoContenedor";
 			this.Text = "Lupa";
 			this.Load += new System.EventHandler(this.FormTipoContenedor_Load);
-			this.groupBoxDinamicas.ResumeLayout(false);
-			this.groupBoxDinamicas.PerformLayout();
-			this.groupBoxEstaticas.ResumeLayout(false);
-			this.groupBoxEstaticas.PerformLayout();
+			this.groupBoxAjustes.ResumeLayout(false);
+			this.groupBoxAjustes.PerformLayout();
+			this.groupBoxTipoLupa.ResumeLayout(false);
+			this.groupBoxTipoLupa.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
 			this.ResumeLayout(false);
 		}
 
         #endregion
-        private GroupBox groupBoxDinamicas;
-        private GroupBox groupBoxEstaticas;
+        private GroupBox groupBoxAjustes;
+        private GroupBox groupBoxTipoLupa;
         private Label lblCompleta;
         private Label lblFijaArriba;
         private Label lblFijaAbajo;
