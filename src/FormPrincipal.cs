@@ -250,9 +250,9 @@ namespace Sydalix
             // 
             this.btnSubstractFactor.AccessibleDescription = "Botón reducir Zoom";
             this.btnSubstractFactor.AccessibleName = "Botón reducir Zoom";
-            this.btnSubstractFactor.AutoSizeMode = ((System.Windows.Forms.AutoSizeMode)((System.Windows.Forms.AutoSizeMode.GrowAndShrink)));
+            this.btnSubstractFactor.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.btnSubstractFactor.BackgroundImage = (Image)resources.GetObject("btnSubstractFactor.BackgroundImage");
-            this.btnSubstractFactor.BackgroundImageLayout = ((System.Windows.Forms.ImageLayout)((System.Windows.Forms.ImageLayout.Zoom)));
+            this.btnSubstractFactor.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnSubstractFactor.Font = new Font("Arial", 11F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             CNetHelpProvider.SetHelpKeyword(this.btnSubstractFactor, "Disminuir");
             CNetHelpProvider.SetHelpNavigator(this.btnSubstractFactor, System.Windows.Forms.HelpNavigator.Topic);
@@ -269,9 +269,9 @@ namespace Sydalix
             // 
             this.btnAddFactor.AccessibleDescription = "Botón ampliar Zoom";
             this.btnAddFactor.AccessibleName = "Botón ampliar Zoom";
-            this.btnAddFactor.AutoSizeMode = ((System.Windows.Forms.AutoSizeMode)((System.Windows.Forms.AutoSizeMode.GrowAndShrink)));
+            this.btnAddFactor.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.btnAddFactor.BackgroundImage = (Image)resources.GetObject("btnAddFactor.BackgroundImage");
-            this.btnAddFactor.BackgroundImageLayout = ((System.Windows.Forms.ImageLayout)((System.Windows.Forms.ImageLayout.Zoom)));
+            this.btnAddFactor.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnAddFactor.Font = new Font("Arial", 11F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             CNetHelpProvider.SetHelpKeyword(this.btnAddFactor, "Aumentar");
             CNetHelpProvider.SetHelpNavigator(this.btnAddFactor, System.Windows.Forms.HelpNavigator.Topic);
