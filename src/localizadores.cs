@@ -101,24 +101,24 @@ namespace Sydalix
 							// Two triangles point at the pointer from above and below, with their
 							// tips pushed outward as the zoom grows. At Factor 2 the tips sit 16
 							// pixels from the point and the bases 48 pixels.
-							Point [] flechaDerecha = new Point [8]; 
-							flechaDerecha[0] = new Point(	xPos, 
+							Point [] flechas = new Point [8]; 
+							flechas[0] = new Point(	xPos, 
 							                               	yPos - (int)(8 * Magnificador.Instance.Factor));
-							flechaDerecha[1] = new Point(	xPos - 15, 
+							flechas[1] = new Point(	xPos - 15, 
 							                               	yPos - 38 - (int)(5 * Magnificador.Instance.Factor));
-							flechaDerecha[2] = new Point(	xPos + 15, 
+							flechas[2] = new Point(	xPos + 15, 
 							                               	yPos - 38 - (int)(5 * Magnificador.Instance.Factor));
-							flechaDerecha[3] = new Point(	xPos, 
+							flechas[3] = new Point(	xPos, 
 							                               	yPos - (int)(8 * Magnificador.Instance.Factor));
-							flechaDerecha[4] = new Point(	xPos, 
+							flechas[4] = new Point(	xPos, 
 							                               	yPos + (int)(8 * Magnificador.Instance.Factor));
-							flechaDerecha[5] = new Point(	xPos + 15, 
+							flechas[5] = new Point(	xPos + 15, 
 							                               	yPos + 38 + (int)(5 * Magnificador.Instance.Factor));
-							flechaDerecha[6] = new Point(	xPos - 15, 
+							flechas[6] = new Point(	xPos - 15, 
 							                               	yPos + 38 + (int)(5 * Magnificador.Instance.Factor));
-							flechaDerecha[7] = new Point(	xPos, 
+							flechas[7] = new Point(	xPos, 
 							                               	yPos + (int)(8 * Magnificador.Instance.Factor));
-							hdcGrafico.FillPolygon(br, flechaDerecha, System.Drawing.Drawing2D.FillMode.Winding);
+							hdcGrafico.FillPolygon(br, flechas, System.Drawing.Drawing2D.FillMode.Winding);
 						}
 						else {
 							//MARCO
