@@ -171,7 +171,7 @@ namespace Sydalix
             menuAbout.Name = "menuAbout";
             menuAbout.Size = new Size(187, 26);
             menuAbout.Text = "Acerca &de ...";
-            menuAbout.Click += new EventHandler(this.acercadeToolStripMenuItem_Click);
+            menuAbout.Click += new EventHandler(this.menuAbout_Click);
             // 
             // menuScreen
             // 
@@ -525,7 +525,7 @@ namespace Sydalix
             Controlador.Instance.ShowMagnifier(false);
         }
 
-        private void acercadeToolStripMenuItem_Click(object sender, EventArgs e)
+        private void menuAbout_Click(object sender, EventArgs e)
         {
             FormAcercaDe frmAcercade = new FormAcercaDe();
             frmAcercade.ShowDialog();            
